@@ -18,14 +18,14 @@ public class convo : MonoBehaviour
     */
     public int convostatus;
     /// <summary>
-    /// Fill its size in the inspector; with fewer than 10 slots the writes below go out of range.
+    /// Ten slots, written when the component is loaded.
     /// </summary>
-    public string[] convoStrings;
+    public string[] convoStrings = new string[10];
 
 	/// <summary>
-	/// Unity never calls Main, so these strings are only written if something else calls it.
+	/// The engine calls Awake when the component is loaded, so the strings are there before any talk.
 	/// </summary>
-	void Main()
+	void Awake()
     {
         convoStrings[0] = "Im not working right";
         convoStrings[1] = "Whats wrong?";

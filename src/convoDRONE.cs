@@ -17,15 +17,14 @@ public class convoDRONE : MonoBehaviour
      */
     public int convostatusDRONE;
     /// <summary>
-    /// Needs at least 20 slots, or the writes below go out of range.
+    /// Twenty slots, written when the component is loaded.
     /// </summary>
-    public string[] convoStringsDRONE;
+    public string[] convoStringsDRONE = new string[20];
 
 	/// <summary>
-	/// Like convo.Main, Unity does not call it, so the array holds inspector values unless
-	/// something calls this.
+	/// Like convo.Awake, the engine calls it when the component is loaded.
 	/// </summary>
-	void Main()
+	void Awake()
     {
         // Strings come in groups of five: 0 to 4, 5 to 9, 10 to 14, 15 to 19; each group ends with
         // "..." in its last slot.

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds one conversation's lines and the current step in it. The array must hold at least 20
-/// entries, or the writes below throw IndexOutOfRangeException.
+/// Holds one conversation's lines and the current step in it. The array holds the 20 lines
+/// written below when the component is loaded.
 /// </summary>
 [System.Serializable]
 public class convoMAN : MonoBehaviour{
@@ -12,11 +12,11 @@ public class convoMAN : MonoBehaviour{
 	/// Current position in the conversation, set from outside this class.
 	/// </summary>
 	public int convostatus;
-	public string[] convoStrings;
+	public string[] convoStrings = new string[20];
 
 
 	//**********************************************************************Convo1 Begins here
-	void Main () { 
+	void Awake () { 
 		convoStrings [0] = "Im not working right"; //0
 		convoStrings [1] = "Whats wrong?";
 		convoStrings [2] = "What happened?";

@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// Reception conversation texts. The array needs at least 20 slots for the writes below to succeed.
+/// Reception conversation texts. The array holds the 20 texts written below.
 /// </summary>
 [System.Serializable]
 public class convorecbot : MonoBehaviour{
@@ -8,12 +8,12 @@ public class convorecbot : MonoBehaviour{
 	/// Step in the reception conversation, set from outside this class.
 	/// </summary>
 	public int convostatusrec;
-	public string[] convoStringsrec;
+	public string[] convoStringsrec = new string[20];
 	/// <summary>
 	/// The texts at 10 and 15 and at 11 and 16 repeat, so two different questions lead to the same
 	/// reply.
 	/// </summary>
-	void Main () { 
+	void Awake () { 
 			convoStringsrec [0] = "Hi Doc!, Welcome to Robo A&E, great to have you here!";
 			convoStringsrec [1] = "It's Great to be here.Thanks.";
 			convoStringsrec [2] = "Where are the Patients?";

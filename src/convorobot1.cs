@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// Robot1 conversation texts. The array needs at least 15 slots, or the writes below throw.
+/// Robot1 conversation texts. The array holds the 15 texts written below.
 /// </summary>
 [System.Serializable]
 public class convorobot1 : MonoBehaviour{
@@ -8,8 +8,8 @@ public class convorobot1 : MonoBehaviour{
 	/// Step in the Robot1 conversation, set from outside this class.
 	/// </summary>
 	public int convostatusrobot;
-	public string[] convoStringsRobot;
-	void Main () { 
+	public string[] convoStringsRobot = new string[15];
+	void Awake () { 
 		convoStringsRobot [0] = "Im Robot1 And I'm waiting on my Brother";
 		convoStringsRobot [1] = "Whats Wrong with him?";
 		convoStringsRobot [2] = "OK,Cool ";

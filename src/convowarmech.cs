@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// War mech conversation texts. The array needs at least 36 slots, because index 35 is written.
+/// War mech conversation texts. The array holds 36 slots, because index 35 is written.
 /// </summary>
 [System.Serializable]
 public class convowarmech : MonoBehaviour{
@@ -10,11 +10,11 @@ public class convowarmech : MonoBehaviour{
 	/// driven.
 	/// </summary>
 	public int convostatuswm;
-	public string[] convoStringswm;
+	public string[] convoStringswm = new string[36];
 
 
 	//**********************************************************************Convo1 Begins here
-	void Main () { 
+	void Awake () { 
 		convoStringswm [0] = "Ough,Awwhaaa....";
 		convoStringswm [1] = "Wheres the pain?";
 		convoStringswm [2] = "What happened?";

@@ -15,7 +15,7 @@ public class healthbar : MonoBehaviour{
 		myimage.rectTransform.sizeDelta =new Vector2(hp,15);
 
 	}
-	void Main () { 
+	void Awake () { 
 		myimage = (Image) gameObject.GetComponentInChildren (typeof(Image));
 	}
 }

@@ -22,7 +22,7 @@ public class textchanger : MonoBehaviour
     /// Fills the panel and four answer buttons for whoever the player's detector last recorded.
     /// Each stage reads five consecutive strings: the prompt first, then answers 1 to 4.
     /// </summary>
-    void builddialogue()
+    public void builddialogue()
     {
         // This local hides the chatter field, so only the detector's last_char_talked_to decides
         // what is shown here.
