@@ -21,18 +21,18 @@ public static class Scene
         gui.AddComponent<escapescript>();
         Text[] lines = { Label("dialogue text"), Label("answer 1"), Label("answer 2"), Label("answer 3"), Label("answer 4") };
 
-        GameObject player = Add("FPSController", 60, 0, 8);
+        GameObject player = Add("FPSController", 60, 0, 0);
         player.AddComponent<FirstPersonController>();
         player.AddComponent<Disabler>();
         player.AddComponent<saver>().FPSController = player.transform;
         Wire(player.AddComponent<textchanger>(), lines);
-        GameObject eyes = Add("FirstPersonCharacter", 60, 0.8f, 8);
+        GameObject eyes = Add("FirstPersonCharacter", 60, 0.8f, 0);
         eyes.transform.parent = player.transform;
         eyes.tag = "MainCamera";
         eyes.AddComponent<Camera>();
         eyes.AddComponent<detector>().thenewmat = new Material { name = "xray" };
         eyes.AddComponent<rayshow>();
-        Add("holdpoint", 60.5f, 0.5f, 8.5f).transform.parent = eyes.transform;
+        Add("holdpoint", 60.5f, 0.5f, 0.5f).transform.parent = eyes.transform;
 
         GameObject dialogue = Add("Dialoueboxcanvas", 0, 0, 0);
         Wire(dialogue.AddComponent<textchanger>(), lines);
@@ -59,7 +59,8 @@ public static class Scene
         menu.AddComponent<menu_toggler>();
         menu.AddComponent<quitscript>();
 
-        // What the player looks at stands in one row, five apart, so a look meets only its target.
+        // What the player looks at stands in one row, five apart, so a look meets only its target; a
+        // wall stands behind the row.
         Speaker("MAN", 0).AddComponent<convoMAN>();
         Speaker("robot1", 1).AddComponent<convorobot1>();
         Speaker("Receptionist", 2).AddComponent<convorecbot>();
@@ -68,12 +69,14 @@ public static class Scene
         string[] tools = { "soldergun", "WelderTorch", "Wrench", "Impactdriver" };
         for (int i = 0; i < tools.Length; i++)
             Lookable(tools[i], "holdable", 5 + i).GetComponent<BoxCollider>().size = new Vector3(0.2f, 0.2f, 0.2f);
-        GameObject bolt = Lookable("screwbolt7", "Untagged", 9);
+        GameObject bolt = Lookable("screwbolt7", "enviroment", 9);
         bolt.AddComponent<animatethis>().Animator1 = bolt.AddComponent<Animator>();
         GameObject bullet = Lookable("bullet_mech", "Untagged", 10);
         bullet.AddComponent<animatebullet>().Animator4Bullet = bullet.AddComponent<Animator>();
         Lookable("door", "openable", 11).AddComponent<Animator>();
-        Lookable("wall", "enviroment", 12);
+        GameObject wall = Add("wall", 30, 0.8f, 20);
+        wall.tag = "enviroment";
+        wall.AddComponent<BoxCollider>().size = new Vector3(200, 10, 1);
         GameObject bed = Add("repairbed", 0, 0, 30);
         bed.AddComponent<animatethis1>();
         bed.AddComponent<Animator>();

@@ -17,8 +17,8 @@ namespace UnityEngine
         static readonly List<KeyValuePair<long, IEnumerator>> waiting = new List<KeyValuePair<long, IEnumerator>>();
 
         /// <summary>
-        /// Start for each behaviour new to the loop, Update for each enabled one, then the
-        /// coroutines whose wait is over.
+        /// Start for each behaviour new to the loop, the coroutines whose wait is over, then Update
+        /// for each enabled behaviour, so that the frame shows what the coroutines did.
         /// </summary>
         public static void Frame(float scroll, params string[] keys)
         {
@@ -29,14 +29,14 @@ namespace UnityEngine
             foreach (MonoBehaviour behaviour in behaviours)
                 if (behaviour.enabled && started.Add(behaviour))
                     Send(behaviour, "Start");
-            foreach (MonoBehaviour behaviour in behaviours)
-                if (behaviour.enabled && started.Contains(behaviour))
-                    Send(behaviour, "Update");
             foreach (KeyValuePair<long, IEnumerator> routine in waiting.Where(w => w.Key <= now).ToList())
             {
                 waiting.Remove(routine);
                 Resume(routine.Value);
             }
+            foreach (MonoBehaviour behaviour in behaviours)
+                if (behaviour.enabled && started.Contains(behaviour))
+                    Send(behaviour, "Update");
             Input.keysDown.Clear();
             Input.scroll = 0;
         }
