@@ -24,8 +24,7 @@ namespace UnityEngine
         public GameObject gameObject;
 
         public Transform transform { get { return gameObject.transform; } }
-        public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-        public string tag { get { return gameObject.tag; } }
+        public override string name { get { return gameObject.name; } }
 
         public T GetComponent<T>() where T : Component
         {
@@ -33,11 +32,6 @@ namespace UnityEngine
         }
 
         public Component GetComponent(Type type)
-        {
-            return gameObject.GetComponent(type);
-        }
-
-        public Component GetComponent(string type)
         {
             return gameObject.GetComponent(type);
         }
