@@ -106,18 +106,19 @@ public class inventoryscript : MonoBehaviour{
 
 
 	public void changetoolup(){
-		// Only lengths 1 and 2 are handled. With any other length inhand keeps its value, and if
-		// it is null, the switch throws NullReferenceException.
+		// Only lengths 1 and 2 are handled: the last stored tool is taken into the hand and its slot
+		// removed. With any other length inhand keeps its value, and an empty hand stays empty.
 		if (inventory.Length == 1) {
 						pickup (inventory [0]);
 						inhand = inventory [0];
-			inventory[0]=null;
+			System.Array.Resize (ref inventory, 0);
 				}
 		if (inventory.Length == 2) {
 			pickup (inventory [1]);
 			inhand = inventory [1];
-			inventory[0]=null;
+			System.Array.Resize (ref inventory, 1);
 		}
+		if (inhand == null) return;
 		switch (inhand.name) {
 		case "soldergun":
 			// The negated scale and angles depend on the holdpoint's own transform, and the values
@@ -146,9 +147,10 @@ public class inventoryscript : MonoBehaviour{
 			}
 		
 	/// <summary>
-	/// Takes the last slot without clearing it, and throws if the inventory is empty.
+	/// Takes the last slot without clearing it; with an empty inventory nothing changes.
 	/// </summary>
 	public void changetooldown(){
+		if (inventory.Length == 0) return;
 		pickup (inventory[inventory.Length-1]);
 		inhand=inventory[inventory.Length-1];
 	}		

@@ -62,15 +62,19 @@ public class GameTests
         PlayerLoop.Wait(1);
     }
 
-    [Fact]
-    public void TalkShowsTheSpeakersFirstLinesAndStopsMovement()
+    [Theory]
+    [InlineData("MAN", "Im not working right", "Whats wrong?", "..")]
+    [InlineData("robot1", "Im Robot1 And I'm waiting on my Brother", "Whats Wrong with him?", "...")]
+    [InlineData("Receptionist", "Hi Doc!, Welcome to Robo A&E, great to have you here!", "It's Great to be here.Thanks.", "...")]
+    [InlineData("warmech", "Ough,Awwhaaa....", "Wheres the pain?", "...")]
+    public void TalkShowsTheSpeakersFirstLinesAndStopsMovement(string speaker, string line, string first, string last)
     {
-        Look("MAN");
+        Look(speaker);
         Assert.StartsWith("Press E to Talk", Prompt);
         Press("e");
-        Assert.Equal("Im not working right", Dialogue.newtext.text);
-        Assert.Equal("Whats wrong?", Dialogue.bt1text.text);
-        Assert.Equal("..", Dialogue.bt4text.text);
+        Assert.Equal(line, Dialogue.newtext.text);
+        Assert.Equal(first, Dialogue.bt1text.text);
+        Assert.Equal(last, Dialogue.bt4text.text);
         Assert.False(CanMove);
     }
 
@@ -339,6 +343,32 @@ public class GameTests
         Press("z");
         Assert.Single(Find<inventoryscript>("Basicgui").inventory);
         Assert.Equal(Position("slot3"), Position("Wrench"));
+    }
+
+    [Fact]
+    public void ScrollingUpTakesTheLastStoredToolAndKeepsTheOthers()
+    {
+        PickUp("Wrench");
+        Press("z");
+        PickUp("soldergun");
+        Press("z");
+        PlayerLoop.Frame(0.1f);
+        Assert.Equal("soldergun", InHand.name);
+        Assert.Equal(new[] { GameObject.Find("Wrench") }, Find<inventoryscript>("Basicgui").inventory);
+    }
+
+    [Fact]
+    public void ScrollingWithNothingLeftToTakeKeepsTheHand()
+    {
+        PlayerLoop.Frame(0.1f);
+        PlayerLoop.Frame(-0.1f);
+        Assert.Null(InHand);
+        PickUp("Wrench");
+        Press("z");
+        PlayerLoop.Frame(0.1f);
+        PlayerLoop.Frame(0.1f);
+        Assert.Equal("Wrench", InHand.name);
+        Assert.False(Printed("Exception"));
     }
 
     [Fact]
