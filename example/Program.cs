@@ -50,7 +50,7 @@ static void ShowScreen()
 {
     textchanger talk = GameObject.Find("Dialoueboxcanvas").GetComponent<textchanger>();
     GameObject inhand = GameObject.Find("Basicgui").GetComponent<inventoryscript>().inhand;
-    Vector2 bar = ((UnityEngine.UI.Image)GameObject.Find("healthbar").GetComponentInChildren(typeof(UnityEngine.UI.Image))).rectTransform.sizeDelta;
+    Vector2 bar = GameObject.Find("healthbar").GetComponentInChildren<UnityEngine.UI.Image>().rectTransform.sizeDelta;
     Console.WriteLine("== screen ==");
     Console.WriteLine("prompt: " + GameObject.Find("promptTextbox").GetComponent<textchanger>().newtext.text.Replace("\n", " / "));
     if (talk.GetComponent<CanvasGroup>().alpha > 0)

@@ -12,7 +12,7 @@ public class Disabler: MonoBehaviour
     void Start()
     {
        // Cached in Start, so dodisable before Start has run throws on a null reference.
-       fpstoggle = GetComponent(typeof(UnityStandardAssets.Characters.FirstPerson.FirstPersonController)) as UnityStandardAssets.Characters.FirstPerson.FirstPersonController;
+       fpstoggle = GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>();
         
     }
 
@@ -25,7 +25,7 @@ public class Disabler: MonoBehaviour
     /// </summary>
     public void dodisable()
     {
-        fpstoggle.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().enabled = !fpstoggle.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().enabled;
+        fpstoggle.enabled = !fpstoggle.enabled;
 
   
     }

@@ -40,7 +40,7 @@ public class animatebullet : MonoBehaviour
         convo1.GetComponent<guitogg>().showdiag = true;
         // dodisable flips the controller, so this hands movement back only if the dialogue had
         // turned it off; a second call would lock it again.
-        Disabler activedisable = GameObject.Find("FPSController").GetComponent("Disabler") as Disabler;
+        Disabler activedisable = GameObject.Find("FPSController").GetComponent<Disabler>();
         activedisable.dodisable();
         Debug.Log("Fixen done");
         GameObject dummyobj = GameObject.Find("Dialoueboxcanvas");

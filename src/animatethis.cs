@@ -32,7 +32,7 @@ public class animatethis : MonoBehaviour
         GameObject GUIgeter = GameObject.Find("GUIcontroller");
         GUIgeter.GetComponent<guitogg>().showdiag = true;
         // Toggles the first-person controller, so calls must stay paired with the earlier toggle.
-        Disabler activedisable = GameObject.Find("FPSController").GetComponent("Disabler") as Disabler;
+        Disabler activedisable = GameObject.Find("FPSController").GetComponent<Disabler>();
         activedisable.dodisable();
         Debug.Log("Fixen done");
         GameObject dummyobj = GameObject.Find("Dialoueboxcanvas");

@@ -24,14 +24,14 @@ public class animatethis1 : MonoBehaviour
     public IEnumerator doanimation()
     {
         // Uses the Animator on this object, not the Animator1 field.
-        Animator animatepls = GetComponent(typeof(Animator)) as Animator;
+        Animator animatepls = GetComponent<Animator>();
         animatepls.SetTrigger("gobed");
         Debug.Log("trying to play animation");
         yield return new WaitForSeconds(1);
         GameObject GUIgeter = GameObject.Find("GUIcontroller");
         // Unlike the other repair animations, this hides the dialogue rather than showing it.
         GUIgeter.GetComponent<guitogg>().showdiag = false;
-        Disabler activedisable = GameObject.Find("FPSController").GetComponent("Disabler") as Disabler;
+        Disabler activedisable = GameObject.Find("FPSController").GetComponent<Disabler>();
         activedisable.dodisable();
 
     }

@@ -51,7 +51,7 @@ public class button1script : MonoBehaviour
             {
                 Debug.Log(" Call bed anmimation NOW!");
                 GameObject dummyobj = GameObject.Find("repairbed");
-                animatethis1 script6 = dummyobj.GetComponent(typeof(animatethis1)) as animatethis1;
+                animatethis1 script6 = dummyobj.GetComponent<animatethis1>();
                 // Started on this button, so disabling this object stops the animation before its
                 // toggle.
                 StartCoroutine(script6.doanimation());

@@ -43,7 +43,7 @@ public class button2script : MonoBehaviour
             {
                 Debug.Log(" Call bed anmimation NOW!");
                 GameObject dummyobj = GameObject.Find("repairbed");
-                animatethis1 script6 = dummyobj.GetComponent(typeof(animatethis1)) as animatethis1;
+                animatethis1 script6 = dummyobj.GetComponent<animatethis1>();
                 StartCoroutine(script6.doanimation());
             }
         }

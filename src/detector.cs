@@ -73,7 +73,7 @@ public class detector : MonoBehaviour{
 						Debug.Log("E pressed..");
 						// Player control is switched through Disabler before showdiag is set, and
 						// the chatter is set before builddialogue reads it.
-						Disabler disable = (Disabler) GameObject.Find ("FPSController").GetComponent(typeof(Disabler));
+						Disabler disable = GameObject.Find ("FPSController").GetComponent<Disabler>();
 						disable.dodisable();
 						theguicontroller.GetComponent<guitogg>().showdiag=true;
 						theprompter.GetComponent<textchanger>().newtext.text=string.Empty;
@@ -87,7 +87,7 @@ public class detector : MonoBehaviour{
 				if (theHitobject.tag =="openable"){
 					theprompter.GetComponent<textchanger>().newtext.text="Press Q to Open";
 					if (Input.GetKeyDown("q")){
-						Animator anim= (Animator) theHitobject.GetComponent(typeof(Animator));
+						Animator anim= theHitobject.GetComponent<Animator>();
 						anim.SetTrigger("openup");
 						Debug.Log("opening soon");
 						

@@ -14,7 +14,7 @@ public class escapescript : MonoBehaviour{
 			theguicontroller.GetComponent<menutog>().do_menu_togg();
 						
 									
-			Disabler disable = (Disabler) GameObject.Find ("FPSController").GetComponent(typeof(Disabler));
+			Disabler disable = GameObject.Find ("FPSController").GetComponent<Disabler>();
 			disable.dodisable();
 					
 					
@@ -27,7 +27,7 @@ public class escapescript : MonoBehaviour{
 	public void menu_escape_now(){
 		GameObject theguicontroller = GameObject.Find("GUIcontroller");
 		theguicontroller.GetComponent<menutog>().do_menu_togg();
-		Disabler disable = (Disabler) GameObject.Find ("FPSController").GetComponent(typeof(Disabler));
+		Disabler disable = GameObject.Find ("FPSController").GetComponent<Disabler>();
 		disable.dodisable();
 
 	}

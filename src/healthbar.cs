@@ -16,6 +16,6 @@ public class healthbar : MonoBehaviour{
 
 	}
 	void Awake () { 
-		myimage = (Image) gameObject.GetComponentInChildren (typeof(Image));
+		myimage = gameObject.GetComponentInChildren<Image>();
 	}
 }

@@ -6,7 +6,7 @@ using UnityEngine;
 [System.Serializable]
 public class menu_toggler : MonoBehaviour{
 	public void Update() {
-		CanvasGroup menucanvas = (CanvasGroup) GetComponent(typeof(CanvasGroup));
+		CanvasGroup menucanvas = GetComponent<CanvasGroup>();
 		GameObject theguicontroller = GameObject.Find("GUIcontroller");
 		if (theguicontroller.GetComponent<menutog>().showmenu==false){
 			menucanvas.alpha = 0.0f;

@@ -30,7 +30,7 @@ public class textchanger : MonoBehaviour
         // The getter field is set only here, so successman depends on this method having run at
         // least once before.
         getter = GameObject.Find("FirstPersonCharacter");
-        chatter = (GameObject)((GameObject)getter).GetComponent<detector>().last_char_talked_to;
+        chatter = ((GameObject)getter).GetComponent<detector>().last_char_talked_to;
         // This logs the panel text as it was before this call changes it.
         Debug.Log("BUILT DIALOGUE" + newtext.text);
         //FOR THE MAN
@@ -262,7 +262,7 @@ public class textchanger : MonoBehaviour
     void successman()
     {Debug.Log("sucess function called!!!");
         GameObject chatter = null;
-        chatter = (GameObject)((GameObject)getter).GetComponent<detector>().last_char_talked_to;
+        chatter = ((GameObject)getter).GetComponent<detector>().last_char_talked_to;
         Debug.Log("sucess last character talked to is.." + chatter.name);
 
         // The stage is set before builddialogue so the panel immediately shows the post-repair

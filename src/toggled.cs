@@ -6,7 +6,7 @@ using UnityEngine;
 public class toggled : MonoBehaviour{
 	
 	public void Update() {
-		CanvasGroup thiscg = (CanvasGroup) GetComponent(typeof(CanvasGroup));
+		CanvasGroup thiscg = GetComponent<CanvasGroup>();
 		GameObject theguicontroller = GameObject.Find("GUIcontroller");
 		if (theguicontroller.GetComponent<guitogg>().showdiag==false){
 			thiscg.alpha = 0.0f;

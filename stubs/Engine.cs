@@ -30,11 +30,6 @@ namespace UnityEngine
         {
             return gameObject.GetComponent<T>();
         }
-
-        public Component GetComponent(Type type)
-        {
-            return gameObject.GetComponent(type);
-        }
     }
 
     public class Behaviour : Component
@@ -85,25 +80,15 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component
         {
-            return (T)GetComponent(typeof(T));
+            return components.OfType<T>().FirstOrDefault();
         }
 
-        public Component GetComponent(Type type)
+        public T GetComponentInChildren<T>() where T : Component
         {
-            return components.FirstOrDefault(type.IsInstanceOfType);
-        }
-
-        public Component GetComponent(string type)
-        {
-            return components.FirstOrDefault(c => c.GetType().Name == type);
-        }
-
-        public Component GetComponentInChildren(Type type)
-        {
-            Component found = GetComponent(type);
+            T found = GetComponent<T>();
             foreach (Transform child in transform.children)
                 if (found == null)
-                    found = child.gameObject.GetComponentInChildren(type);
+                    found = child.gameObject.GetComponentInChildren<T>();
             return found;
         }
 

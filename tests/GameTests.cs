@@ -240,7 +240,7 @@ public class GameTests
     [Fact]
     public void TheHudShowsHealthDialogueAndRay()
     {
-        Vector2 bar = ((UnityEngine.UI.Image)GameObject.Find("healthbar").GetComponentInChildren(typeof(UnityEngine.UI.Image))).rectTransform.sizeDelta;
+        Vector2 bar = GameObject.Find("healthbar").GetComponentInChildren<UnityEngine.UI.Image>().rectTransform.sizeDelta;
         Assert.Equal(new Vector2(50, 15), bar);
         Assert.False(DialogueShown);
         Find<guitogg>("GUIcontroller").dotogg();
