@@ -29,7 +29,7 @@ public class animatebullet : MonoBehaviour
         
         // Plays the "bulletout" state at once, with no wait, unlike the robot repair which waits
         // one second.
-        Animator4Bullet.GetComponent<Animator>().Play("bulletout");
+        Animator4Bullet.Play("bulletout");
         Debug.Log("trying to play animation");
         
         GameObject warmechscript = GameObject.Find("warmech");

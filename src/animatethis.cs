@@ -25,7 +25,7 @@ public class animatethis : MonoBehaviour
     public IEnumerator doanimation()
     { 
         
-        Animator1.GetComponent<Animator>().Play("unscrew4");
+        Animator1.Play("unscrew4");
         Debug.Log("trying to play animation");
         // The one second wait lets the unscrew animation play before the dialogue shows.
         yield return new WaitForSeconds(1);

@@ -18,7 +18,6 @@ public class button1script : MonoBehaviour
     public void convopart2()
     {
         GameObject chatterbox = GameObject.Find("Dialoueboxcanvas");
-        GameObject CharacterControll = GameObject.Find("FirstPersonCharacter");
         GameObject GUICONTROLLER = GameObject.Find("GUIcontroller");
         GameObject FPSCONTROLLER = GameObject.Find("FPSController");
 

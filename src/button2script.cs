@@ -17,7 +17,6 @@ public class button2script : MonoBehaviour
     public void button2pressed()
     {
         GameObject chatterbox = GameObject.Find("Dialoueboxcanvas");
-        GameObject CharacterControll = GameObject.Find("FirstPersonCharacter");
         GameObject GUICONTROLLER = GameObject.Find("GUIcontroller");
         GameObject FPSCONTROLLER = GameObject.Find("FPSController");
         if (chatterbox.GetComponent<textchanger>().chatter.name == "MAN")

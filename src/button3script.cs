@@ -19,7 +19,6 @@ public class button3script : MonoBehaviour
     {
         
         GameObject chatterbox = GameObject.Find("Dialoueboxcanvas");
-        GameObject CharacterControll = GameObject.Find("FirstPersonCharacter");
         GameObject GUICONTROLLER = GameObject.Find("GUIcontroller");
         GameObject FPSCONTROLLER = GameObject.Find("FPSController");
 

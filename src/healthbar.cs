@@ -10,8 +10,6 @@ public class healthbar : MonoBehaviour{
 	public Image myimage;
 
 	public void Update(){
-		float ratio = (hp) / (maxhp);
-		// The computed ratio goes unused, and sizeDelta takes hp directly.
 		myimage.rectTransform.sizeDelta =new Vector2(hp,15);
 
 	}

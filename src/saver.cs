@@ -82,9 +82,9 @@ public class saver : MonoBehaviour{
 		PlayerPrefs.SetFloat("z", z);
 
 		// Angles come back in the 0 to 360 range, so -90 is stored as 270.
-		PlayerPrefs.SetFloat("objectRotationX", FPSController.transform.eulerAngles.x);
-		PlayerPrefs.SetFloat("objectRotationY", FPSController.transform.eulerAngles.y);
-		PlayerPrefs.SetFloat("objectRotationZ", FPSController.transform.eulerAngles.z); 
+		PlayerPrefs.SetFloat("objectRotationX", FPSController.eulerAngles.x);
+		PlayerPrefs.SetFloat("objectRotationY", FPSController.eulerAngles.y);
+		PlayerPrefs.SetFloat("objectRotationZ", FPSController.eulerAngles.z); 
 	}
 	
 	/// <summary>

@@ -9,11 +9,11 @@ public class score : MonoBehaviour{
 	public string basicscoretext="Robots Fixed: ";
 	public Text thescoretext;
 	public void Start(){
-		thescoretext.text = ""+basicscoretext+norobotfixed;
+		thescoretext.text = basicscoretext+norobotfixed;
 	}
 	public void Update(){
 
-		thescoretext.text = ""+basicscoretext+norobotfixed;
+		thescoretext.text = basicscoretext+norobotfixed;
 
 	}
 }

@@ -24,13 +24,12 @@ public class textchanger : MonoBehaviour
     /// </summary>
     public void builddialogue()
     {
-        // This local hides the chatter field, so only the detector's last_char_talked_to decides
-        // what is shown here.
-        GameObject chatter = null;
         // The getter field is set only here, so successman depends on this method having run at
         // least once before.
         getter = GameObject.Find("FirstPersonCharacter");
-        chatter = ((GameObject)getter).GetComponent<detector>().last_char_talked_to;
+        // This local hides the chatter field, so only the detector's last_char_talked_to decides
+        // what is shown here.
+        GameObject chatter = ((GameObject)getter).GetComponent<detector>().last_char_talked_to;
         // This logs the panel text as it was before this call changes it.
         Debug.Log("BUILT DIALOGUE" + newtext.text);
         //FOR THE MAN
@@ -261,8 +260,7 @@ public class textchanger : MonoBehaviour
     /// </summary>
     void successman()
     {Debug.Log("sucess function called!!!");
-        GameObject chatter = null;
-        chatter = ((GameObject)getter).GetComponent<detector>().last_char_talked_to;
+        GameObject chatter = ((GameObject)getter).GetComponent<detector>().last_char_talked_to;
         Debug.Log("sucess last character talked to is.." + chatter.name);
 
         // The stage is set before builddialogue so the panel immediately shows the post-repair
@@ -270,13 +268,11 @@ public class textchanger : MonoBehaviour
         chatter.GetComponent<convoMAN>().convostatus = 4;
         this.builddialogue();
 
-        GameObject basicgui;
-        basicgui = GameObject.Find("Basicgui");
+        GameObject basicgui = GameObject.Find("Basicgui");
         // Every call adds one to the fixed count, so calling this twice counts the repair twice.
         basicgui.GetComponent<score>().norobotfixed = basicgui.GetComponent<score>().norobotfixed + 1;
 
-        GameObject scriptobject;
-        scriptobject = GameObject.Find("AAAscriptobject");
+        GameObject scriptobject = GameObject.Find("AAAscriptobject");
         // The flag is set before robotfixed() runs, so that method sees the robot as fixed.
         scriptobject.GetComponent<GameLoginMonoBehaviour>().therobotboltfixed = true;
         scriptobject.GetComponent<GameLoginMonoBehaviour>().robotfixed();
@@ -294,12 +290,10 @@ public class textchanger : MonoBehaviour
         // Stage 6 selects the final strings 30-34 in builddialogue.
         chatter.GetComponent<convowarmech>().convostatuswm = 6;
         this.builddialogue();
-        GameObject basicgui;
-        basicgui = GameObject.Find("Basicgui");
+        GameObject basicgui = GameObject.Find("Basicgui");
         // Like successman, each call raises the fixed count by one.
         basicgui.GetComponent<score>().norobotfixed = basicgui.GetComponent<score>().norobotfixed + 1;
-        GameObject scriptobject;
-        scriptobject = GameObject.Find("AAAscriptobject");
+        GameObject scriptobject = GameObject.Find("AAAscriptobject");
         // The flag is set before mechfixed() so that method observes the repaired state.
         scriptobject.GetComponent<GameLoginMonoBehaviour>().themechfootfixed = true;
         scriptobject.GetComponent<GameLoginMonoBehaviour>().mechfixed();
