@@ -6,13 +6,13 @@ using UnityEngine;
 public class Disabler: MonoBehaviour
 {
 
-    private UnityStandardAssets.Characters.FirstPerson.FirstPersonController  fpstoggle;
+    private UnityStandardAssets.Characters.FirstPerson.FirstPersonController  fpscontroller;
     public bool disabled = false;
 
     void Start()
     {
        // Cached in Start, so dodisable before Start has run throws on a null reference.
-       fpstoggle = GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>();
+       fpscontroller = GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>();
         
     }
 
@@ -25,7 +25,7 @@ public class Disabler: MonoBehaviour
     /// </summary>
     public void dodisable()
     {
-        fpstoggle.enabled = !fpstoggle.enabled;
+        fpscontroller.enabled = !fpscontroller.enabled;
 
   
     }

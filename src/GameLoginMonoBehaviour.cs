@@ -22,14 +22,14 @@ public class GameLoginMonoBehaviour : MonoBehaviour
     /// </summary>
     public void OnGameOver()
     {
-        GameObject warmechscript = GameObject.Find("warmech");
-        GameObject humscript = GameObject.Find("MAN");
+        GameObject warmech = GameObject.Find("warmech");
+        GameObject man = GameObject.Find("MAN");
         
         
         Analytics.CustomEvent("MyEndGame", new Dictionary<string, object>
         {
-        { "convostatuswm", warmechscript.GetComponent<convowarmech>().convostatuswm },
-        { "convostatusrobot", humscript.GetComponent<convoMAN>().convostatus }
+        { "convostatuswm", warmech.GetComponent<convowarmech>().convostatuswm },
+        { "convostatusrobot", man.GetComponent<convoMAN>().convostatus }
        
     });
 }

@@ -32,20 +32,20 @@ public class animatebullet : MonoBehaviour
         Animator4Bullet.Play("bulletout");
         Debug.Log("trying to play animation");
         
-        GameObject warmechscript = GameObject.Find("warmech");
+        GameObject warmech = GameObject.Find("warmech");
         // Stage 6 is set before builddialogue below, so the rebuilt text reads the new stage.
-        warmechscript.GetComponent<convowarmech>().convostatuswm = 6;
+        warmech.GetComponent<convowarmech>().convostatuswm = 6;
 
-        GameObject convo1  = GameObject.Find("GUIcontroller");
-        convo1.GetComponent<guitogg>().showdiag = true;
+        GameObject theguicontroller  = GameObject.Find("GUIcontroller");
+        theguicontroller.GetComponent<guitogg>().showdiag = true;
         // dodisable flips the controller, so this hands movement back only if the dialogue had
         // turned it off; a second call would lock it again.
         Disabler activedisable = GameObject.Find("FPSController").GetComponent<Disabler>();
         activedisable.dodisable();
         Debug.Log("Fixen done");
-        GameObject dummyobj = GameObject.Find("Dialoueboxcanvas");
+        GameObject thetalkbox = GameObject.Find("Dialoueboxcanvas");
         // RequireReceiver logs an error if nothing on the canvas has a successmech method.
-        dummyobj.SendMessage("successmech", SendMessageOptions.RequireReceiver);
+        thetalkbox.SendMessage("successmech", SendMessageOptions.RequireReceiver);
         
         GameObject dialoguebox2 = GameObject.Find("FPSController");
         dialoguebox2.GetComponent<textchanger>().builddialogue();

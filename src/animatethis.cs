@@ -29,15 +29,15 @@ public class animatethis : MonoBehaviour
         Debug.Log("trying to play animation");
         // The one second wait lets the unscrew animation play before the dialogue shows.
         yield return new WaitForSeconds(1);
-        GameObject GUIgeter = GameObject.Find("GUIcontroller");
-        GUIgeter.GetComponent<guitogg>().showdiag = true;
+        GameObject theguicontroller = GameObject.Find("GUIcontroller");
+        theguicontroller.GetComponent<guitogg>().showdiag = true;
         // Toggles the first-person controller, so calls must stay paired with the earlier toggle.
         Disabler activedisable = GameObject.Find("FPSController").GetComponent<Disabler>();
         activedisable.dodisable();
         Debug.Log("Fixen done");
-        GameObject dummyobj = GameObject.Find("Dialoueboxcanvas");
+        GameObject thetalkbox = GameObject.Find("Dialoueboxcanvas");
         // RequireReceiver logs an error if no receiver for successman exists on the canvas.
-        dummyobj.SendMessage("successman", SendMessageOptions.RequireReceiver);
+        thetalkbox.SendMessage("successman", SendMessageOptions.RequireReceiver);
 
     }
 

@@ -24,13 +24,13 @@ public class animatethis1 : MonoBehaviour
     public IEnumerator doanimation()
     {
         // Uses the Animator on this object, not the Animator1 field.
-        Animator animatepls = GetComponent<Animator>();
-        animatepls.SetTrigger("gobed");
+        Animator animator = GetComponent<Animator>();
+        animator.SetTrigger("gobed");
         Debug.Log("trying to play animation");
         yield return new WaitForSeconds(1);
-        GameObject GUIgeter = GameObject.Find("GUIcontroller");
+        GameObject theguicontroller = GameObject.Find("GUIcontroller");
         // Unlike the other repair animations, this hides the dialogue rather than showing it.
-        GUIgeter.GetComponent<guitogg>().showdiag = false;
+        theguicontroller.GetComponent<guitogg>().showdiag = false;
         Disabler activedisable = GameObject.Find("FPSController").GetComponent<Disabler>();
         activedisable.dodisable();
 

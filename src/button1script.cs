@@ -49,11 +49,11 @@ public class button1script : MonoBehaviour
             if (convostat == 4)
             {
                 Debug.Log(" Call bed anmimation NOW!");
-                GameObject dummyobj = GameObject.Find("repairbed");
-                animatethis1 script6 = dummyobj.GetComponent<animatethis1>();
+                GameObject repairbed = GameObject.Find("repairbed");
+                animatethis1 bedanimation = repairbed.GetComponent<animatethis1>();
                 // Started on this button, so disabling this object stops the animation before its
                 // toggle.
-                StartCoroutine(script6.doanimation());
+                StartCoroutine(bedanimation.doanimation());
             }
         }
         // Name checks are separate ifs, so a speaker matching one name still goes through the

@@ -41,9 +41,9 @@ public class button2script : MonoBehaviour
             if (convostat == 4)
             {
                 Debug.Log(" Call bed anmimation NOW!");
-                GameObject dummyobj = GameObject.Find("repairbed");
-                animatethis1 script6 = dummyobj.GetComponent<animatethis1>();
-                StartCoroutine(script6.doanimation());
+                GameObject repairbed = GameObject.Find("repairbed");
+                animatethis1 bedanimation = repairbed.GetComponent<animatethis1>();
+                StartCoroutine(bedanimation.doanimation());
             }
         }
         if (chatterbox.GetComponent<textchanger>().chatter.name == "Receptionist")

@@ -155,11 +155,11 @@ public class detector : MonoBehaviour{
 
 						// The warmech is made the last one talked to, and its conversation is
 						// moved to step 6, before the bullet animation runs.
-						GameObject findfirstguy = GameObject.Find("FirstPersonCharacter");
-						findfirstguy.GetComponent<detector>().last_char_talked_to=GameObject.Find("warmech");
+						GameObject firstpersoncharacter = GameObject.Find("FirstPersonCharacter");
+						firstpersoncharacter.GetComponent<detector>().last_char_talked_to=GameObject.Find("warmech");
 			
-						GameObject convotrigger = GameObject.Find ("warmech");
-						convotrigger.GetComponent<convowarmech>().convostatuswm=6;
+						GameObject warmech = GameObject.Find ("warmech");
+						warmech.GetComponent<convowarmech>().convostatuswm=6;
 						theHitobject.GetComponent<animatebullet>().doanimationbullet();
 					}
 				}

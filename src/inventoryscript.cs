@@ -46,15 +46,15 @@ public class inventoryscript : MonoBehaviour{
 	}
 
 	public void putininventory(GameObject putobj){
-		int notinthere = 0;
+		int alreadythere = 0;
 		// The whole array is scanned for the object. A match stops it from being added again.
-		for(int smi=0; smi<inventory.Length;smi++){ 
+		for(int i=0; i<inventory.Length;i++){ 
 			
-			Debug.Log ("scaning inventory"+smi);
-			if (putobj == inventory[smi] ) {notinthere=1; Debug.Log("scaning inventory"+smi);}
+			Debug.Log ("scaning inventory"+i);
+			if (putobj == inventory[i] ) {alreadythere=1; Debug.Log("scaning inventory"+i);}
 			
 		}
-		if (notinthere == 0) {
+		if (alreadythere == 0) {
 
 			// Concat allocates a new array each time, growing the inventory by one element.
 			inventory = inventory.Concat (new[] {putobj}).ToArray ();

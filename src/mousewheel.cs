@@ -13,7 +13,7 @@ public class mousewheel : MonoBehaviour
     void Update()
     {
         // Looked up every frame; if Basicgui is missing, this line throws on each scroll.
-        GameObject scriptme = GameObject.Find("Basicgui");
+        GameObject basicgui = GameObject.Find("Basicgui");
         float delta = Input.GetAxis("Mouse ScrollWheel");
       
         // Only the sign counts, so one scroll step changes the tool once, however far the wheel
@@ -21,12 +21,12 @@ public class mousewheel : MonoBehaviour
         if (delta > 0)
         {
             Debug.Log("scroll up");
-            scriptme.GetComponent<inventoryscript>().changetoolup();
+            basicgui.GetComponent<inventoryscript>().changetoolup();
         }
         else if (delta < 0)
         {
             Debug.Log("scroll down");
-            scriptme.GetComponent<inventoryscript>().changetooldown();
+            basicgui.GetComponent<inventoryscript>().changetooldown();
         }
 
         // Button 2 is the middle button; it only logs.
