@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public static class PlayerLoop
     {
-        public const int frameMilliseconds = 100;
+        const int frameMilliseconds = 100;
         static long now;
         static readonly HashSet<Component> started = new HashSet<Component>();
         static readonly List<KeyValuePair<long, IEnumerator>> waiting = new List<KeyValuePair<long, IEnumerator>>();
